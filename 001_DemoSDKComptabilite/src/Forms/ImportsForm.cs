@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Demo_SDK_Comptabilite.Classes;
-using Demo_SDK_Comptabilite.Helpers;
+using Demo_SDK_Gallevia.Classes;
+using Demo_SDK_Gallevia.Helpers;
 
 namespace Demo_SDK_Comptabilite.Forms
 {
