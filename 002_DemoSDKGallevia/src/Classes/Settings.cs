@@ -116,7 +116,7 @@ namespace Demo_SDK_Gallevia.Classes
         private static string GetShortcutPath(ProductType productType)
         {
             string demoPath = Utils.GetShortcutPathFromProductType(productType, true);
-            if (demoPath != null && File.Exists(demoPath))
+            if (File.Exists(demoPath))
                 return demoPath;
             return Utils.GetShortcutPathFromProductType(productType, false);
         }
