@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -47,6 +48,19 @@ namespace DemoSDK.Tests
             finally
             {
                 File.Delete(shortcut);
+            }
+        }
+
+        [Fact]
+        public void DateQueries_WriteTheDatesAsStyle111ReadsThem()
+        {
+            // style 111 reads yyyy/mm/dd; the range ends at the midnight after the end date
+            DateTime start = new DateTime(2013, 1, 31), end = new DateTime(2013, 2, 28);
+            foreach (string query in new[] { QueryHelper.TopSalesColleague_SQLServer(start, end), QueryHelper.TopPurchasesColleague_SQLServer(start, end),
+                                             QueryHelper.OutCallColleague_SQLServer(start, end), QueryHelper.InCallColleague_SQLServer(start, end) })
+            {
+                Assert.Contains("CONVERT(DATETIME,'2013/01/31',111)", query);
+                Assert.Contains("CONVERT(DATETIME,'2013/03/01',111)", query);
             }
         }
     }

@@ -133,6 +133,8 @@ namespace Demo_SDK_Comptabilite.Forms
                     MessageBox.Show("Ce type de fichier n'est pas compatible avec l'import V3");
                 }
             }
+
+            openFileDialog.Dispose();
         }
 
         private void cfonbFileBrowseButton_Click(object sender, EventArgs e)
@@ -163,6 +165,8 @@ namespace Demo_SDK_Comptabilite.Forms
                     MessageBox.Show("Ce type de fichier n'est pas compatible avec l'import CFONB");
                 }
             }
+
+            openFileDialog.Dispose();
         }
 
         private void qifFileBrowseButton_Click(object sender, EventArgs e)
@@ -192,6 +196,8 @@ namespace Demo_SDK_Comptabilite.Forms
                     MessageBox.Show("Ce type de fichier n'est pas compatible avec l'import QIF");
                 }
             }
+
+            openFileDialog.Dispose();
         }
 
         private void importV3FileButton_Click(object sender, EventArgs e)

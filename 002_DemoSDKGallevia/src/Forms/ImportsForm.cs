@@ -237,6 +237,8 @@ namespace Demo_SDK_Gallevia.Forms
                     MessageBox.Show("Ce type de fichier n'est pas compatible avec l'import V3");
                 }
             }
+
+            dialog.Dispose();
         }
 
         private void importV3FileButton_Click(object sender, EventArgs e)

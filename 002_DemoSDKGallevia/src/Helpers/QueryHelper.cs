@@ -49,7 +49,7 @@ namespace Demo_SDK_Gallevia.Helpers
             return
                 string.Format(
                     "SELECT c.Id AS Identifant, c.Contact_Name AS Nom, c.Contact_FirstName AS Prénom, Cast(SUM(o.RealizedAmount) As dec(12,2)) AS \"Montant réalisé\", Cast(SUM(o.EstimatedAmount) As dec(12,2)) AS \"Montant estimé\" FROM Opportunity o, Colleague c, OpportunityStage s WHERE c.Id = o.ColleagueId And s.Id = o.StageId AND o.OpportunityCloseDate BETWEEN CONVERT(DATETIME,'{0}',111) AND CONVERT(DATETIME,'{1}',111) AND o.CustomerAccountId IS NOT NULL GROUP BY c.Id, c.Contact_Name, c.Contact_FirstName ORDER BY \"Montant réalisé\" DESC, \"Montant estimé\"",
-                    startDate.ToString(CultureInfo.InvariantCulture.DateTimeFormat), endDate.AddDays(1).ToString(CultureInfo.InvariantCulture.DateTimeFormat));
+                    startDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), endDate.AddDays(1).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
         }
 
         public static string TopPurchasesColleague_SQLServer(DateTime startDate, DateTime endDate)
@@ -57,7 +57,7 @@ namespace Demo_SDK_Gallevia.Helpers
             return
                 string.Format(
                     "SELECT c.Id AS Identifiant ,c.Contact_Name AS Nom, c.Contact_FirstName AS Prénom, Cast(SUM(o.RealizedAmount) As dec(12,2)) AS \"Montant réalisé\", Cast(SUM(o.EstimatedAmount) As dec(12,2)) AS \"Montant estimé\" FROM Opportunity o, Colleague c, OpportunityStage s WHERE c.Id = o.ColleagueId AND s.Id = o.StageId AND o.OpportunityCloseDate BETWEEN CONVERT(DATETIME,'{0}',111) AND CONVERT(DATETIME,'{1}',111) AND o.SupplierAccountId IS NOT NULL GROUP BY c.Id, c.Contact_Name, c.Contact_FirstName ORDER BY \"Montant réalisé\" DESC, \"Montant estimé\"",
-                    startDate.ToString(CultureInfo.InvariantCulture.DateTimeFormat), endDate.AddDays(1).ToString(CultureInfo.InvariantCulture.DateTimeFormat));
+                    startDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), endDate.AddDays(1).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
         }
 
         public static string OutCallColleague_SQLServer(DateTime startDate, DateTime endDate)
@@ -65,8 +65,8 @@ namespace Demo_SDK_Gallevia.Helpers
             return
                 string.Format(
                     "SELECT c.Id AS Identifiant, c.Contact_Name AS Nom, c.Contact_FirstName AS Prénom, convert(nvarchar(8),dateadd(s,AVG(a.DurationSeconds),0),108) AS \"Durée MOY\", convert(nvarchar(8),dateadd(s,MAX(a.DurationSeconds),0),108) As \"Durée MAX\", convert(nvarchar(8),dateadd(s,MIN(a.DurationSeconds),0),108) As \"Durée MIN\" FROM Activity a, Colleague c WHERE c.Id = a.ColleagueId AND a.SubType = 4 AND a.BeginDate >= CONVERT(DATETIME,'{0}',111) AND a.EndDate <= CONVERT(DATETIME,'{1}',111) GROUP BY c.Id, c.Contact_Name, c.Contact_FirstName",
-                   startDate.ToString(CultureInfo.InvariantCulture.DateTimeFormat),
-                    endDate.AddDays(1).ToString(CultureInfo.InvariantCulture.DateTimeFormat));
+                   startDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture),
+                    endDate.AddDays(1).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
         }
 
         public static string InCallColleague_SQLServer(DateTime startDate, DateTime endDate)
@@ -74,8 +74,8 @@ namespace Demo_SDK_Gallevia.Helpers
             return
                 string.Format(
                     "SELECT c.Id AS Identifiant, c.Contact_Name AS Nom, c.Contact_FirstName AS Prénom, convert(nvarchar(8),dateadd(s,AVG(a.DurationSeconds),0),108) AS \"Durée MOY\", convert(nvarchar(8),dateadd(s,MAX(a.DurationSeconds),0),108) As \"Durée MAX\", convert(nvarchar(8),dateadd(s,MIN(a.DurationSeconds),0),108) As \"Durée MIN\" FROM Activity a, Colleague c WHERE c.Id = a.ColleagueId AND a.SubType = 3 AND a.BeginDate >= CONVERT(DATETIME,'{0}',111) AND a.EndDate <= CONVERT(DATETIME,'{1}',111) GROUP BY c.Id, c.Contact_Name, c.Contact_FirstName",
-                    startDate.ToString(CultureInfo.InvariantCulture.DateTimeFormat),
-                    endDate.AddDays(1).ToString(CultureInfo.InvariantCulture.DateTimeFormat));
+                    startDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture),
+                    endDate.AddDays(1).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
         }
         
         public static string ContactInfoByPhoneNumber_SQLServer(string phoneNumber)
