@@ -41,8 +41,7 @@ namespace Demo_SDK_Comptabilite.Forms
                 // command matches what runs as long as the path box is not edited afterwards.
                 string commandLine = string.Format(CommandLinesHelper.ImportQif, qifFileTextBox.Text);
 
-                // A single command line is passed, wrapped in a one-element array.
-                Utils.LaunchCommandLineProcess(new[] { commandLine });
+                Utils.LaunchCommandLineProcess(commandLine);
             }
             catch (SDKException ex)
             {
@@ -67,7 +66,7 @@ namespace Demo_SDK_Comptabilite.Forms
 
                 string commandLine = string.Format(CommandLinesHelper.ImportV3, v3FileTextBox.Text);
 
-                Utils.LaunchCommandLineProcess(new[] { commandLine });
+                Utils.LaunchCommandLineProcess(commandLine);
             }
             catch (SDKException ex)
             {
@@ -90,7 +89,7 @@ namespace Demo_SDK_Comptabilite.Forms
 
                 string commandLine = string.Format(CommandLinesHelper.ImportCfonb, cfonbFileTextBox.Text);
 
-                Utils.LaunchCommandLineProcess(new[] { commandLine });
+                Utils.LaunchCommandLineProcess(commandLine);
             }
             catch (SDKException ex)
             {

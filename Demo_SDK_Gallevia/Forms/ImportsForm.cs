@@ -193,7 +193,7 @@ namespace Demo_SDK_Gallevia.Forms
                 // The command is rebuilt from the current path text rather than read from the
                 // preview box, so a path edited after browsing is the one imported.
                 string importCommand = string.Format(CommandLinesHelper.ImportV3, v3FileTextBox.Text);
-                Utils.LaunchCommandLineProcess(new string[] { importCommand });
+                Utils.LaunchCommandLineProcess(importCommand);
             }
             catch (SDKException ex)
             {
