@@ -157,7 +157,7 @@ namespace Demo_SDK_Gallevia.Forms
                 compatibleProductsListBox.DataSource = compatibleApplications;
                 
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
             }
         }
