@@ -101,8 +101,7 @@ namespace Demo_SDK_Gallevia.Helpers
         {
             get
             {
-                // The switch is named Afb although the property imports a cfonb statement; the
-                // name is kept as written.
+                // AFB is the other name of the CFONB statement format.
                 return string.Format("{0} {1} {2}", DatabaseCommandLine, Gui, "/ImportAfb=\"{0}\"");
             }
         }
